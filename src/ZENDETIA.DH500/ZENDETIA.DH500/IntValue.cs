@@ -1,0 +1,36 @@
+using System;
+
+internal sealed class IntValue : ModuleTypeData
+{
+    private int number;
+    public int GetNumber()
+    {
+        return this.number;
+    }
+    public void SetNumber(int value)
+    {
+        number = value;
+    }
+    public override ModuleTypes Kind() { return ModuleTypes.NumericUpDown; }
+
+    public override ValueNode CopyFrom(ValueNode other)
+    {
+        SetParameterNumber(other.GetParameterNumber());
+        ModuleTypes kind = other.Kind();
+        if (kind != ModuleTypes.NumericUpDown)
+        {
+            throw new ArgumentOutOfRangeException();
+        }
+        this.SetNumber(((IntValue)other).GetNumber());
+        return this;
+    }
+
+    public override ValueNode Clone()
+    {
+        var copy = new IntValue();
+        copy.SetNumber(this.GetNumber());
+        copy.SetParameterNumber(GetParameterNumber());
+        return copy;
+    }
+
+}
