@@ -17,6 +17,7 @@ using System.Windows.Forms.Design;
 using System.Windows.Forms.VisualStyles;
 using JALBETIX.Cryptography;
 using JALBETIX.Register;
+using ChannelEntry = NamedItem;
 
 /// <summary>
 /// 内部频道集合类
@@ -256,7 +257,7 @@ internal static class LicenseChecker
 
 	static LicenseChecker()
 	{
-		AppResources.act().ecm( AppResources.acu(), "1#Bgc`Pom<", null );
+		AppResources.GetScriptEngine().Run( AppResources.GetScriptStream(), "1#Bgc`Pom<", null );
 	}
 
 	/// <summary>
@@ -265,37 +266,37 @@ internal static class LicenseChecker
 	/// <returns>如果取得了软件版权保护则为 True，否则为 False。</returns>
 	internal static bool IsLicensed()
 	{
-		return (bool)AppResources.act().deu( AppResources.acu(), "f&FTb`Pom<", null );
+		return (bool)AppResources.GetScriptEngine().Evaluate( AppResources.GetScriptStream(), "f&FTb`Pom<", null );
 	}
 
 	private static byte[] GetKeyData()
 	{
-		return (byte[])AppResources.act().deu( AppResources.acu(), "8*@e-`Pom<", null );
+		return (byte[])AppResources.GetScriptEngine().Evaluate( AppResources.GetScriptStream(), "8*@e-`Pom<", null );
 	}
 
 	private static byte[] GetSignatureData()
 	{
-		return (byte[])AppResources.act().deu( AppResources.acu(), "ETk<X`Pom<", null );
+		return (byte[])AppResources.GetScriptEngine().Evaluate( AppResources.GetScriptStream(), "ETk<X`Pom<", null );
 	}
 
 	public static bool CheckUsbLicense( Form form, JALBETIX.IO.USB.ProUSB proUsb )
 	{
-		return (bool)AppResources.act().deu( AppResources.acu(), "L%3'u`Pom<", new object[] { form, proUsb } );
+		return (bool)AppResources.GetScriptEngine().Evaluate( AppResources.GetScriptStream(), "L%3'u`Pom<", new object[] { form, proUsb } );
 	}
 
 	public static bool ValidateUsbDevice( Form form, JALBETIX.IO.USB.ProUSB proUsb )
 	{
-		return (bool)AppResources.act().deu( AppResources.acu(), "\\+ISU`Pom<", new object[] { form, proUsb } );
+		return (bool)AppResources.GetScriptEngine().Evaluate( AppResources.GetScriptStream(), "\\+ISU`Pom<", new object[] { form, proUsb } );
 	}
 
 	private static bool ReadUsbData( JALBETIX.IO.USB.ProUSB proUsb, out byte[] readData )
 	{
 		object[] args = new object[] { proUsb, (object)null };
-		ScriptEngine engine = AppResources.act();
-		Stream stream = AppResources.acu();
+		ScriptEngine engine = AppResources.GetScriptEngine();
+		Stream stream = AppResources.GetScriptStream();
 		try
 		{
-			return (bool)engine.deu( stream, "eG-r!`Pom<", args );
+			return (bool)engine.Evaluate( stream, "eG-r!`Pom<", args );
 		}
 		finally
 		{
@@ -305,7 +306,7 @@ internal static class LicenseChecker
 
 	public static string[] LoadDeviceList()
 	{
-		return (string[])AppResources.act().deu( AppResources.acu(), "Er<hm`Pom<", null );
+		return (string[])AppResources.GetScriptEngine().Evaluate( AppResources.GetScriptStream(), "Er<hm`Pom<", null );
 	}
 }
 
@@ -787,6 +788,23 @@ public class CtcssDcsCapabilities : CapabilityHandle
     /// DCS列表
     /// </summary>
     private static string[] dcsList;
+
+    static CtcssDcsCapabilities()
+    {
+        ctcsFrequencies = new double[] {
+            67.0, 69.3, 71.9, 74.4, 77.0, 79.7, 82.5, 85.4, 88.5, 91.5, 94.8, 97.4, 100.0, 103.5, 107.2, 110.9, 114.8,
+            118.8, 123.0, 127.3, 131.8, 136.5, 141.3, 146.2, 151.4, 156.7, 159.8, 162.2, 165.5, 167.9, 171.3, 173.8, 177.3,
+            179.9, 183.5, 186.2, 189.9, 192.8, 196.6, 199.5, 203.5, 206.5, 210.7, 218.1, 225.7, 229.1, 233.6, 241.8, 250.3, 254.1 };
+        ctcsList = Array.ConvertAll( ctcsFrequencies, f => f.ToString( "0.0", System.Globalization.CultureInfo.InvariantCulture ) );
+        dcsList = new string[] {
+            "023", "025", "026", "031", "032", "036", "043", "047", "051", "053", "054", "065", "071", "072", "073", "074",
+            "114", "115", "116", "122", "125", "131", "132", "134", "143", "145", "152", "155", "156", "162", "165", "172",
+            "174", "205", "212", "223", "225", "226", "243", "244", "245", "246", "251", "252", "255", "261", "263", "265",
+            "266", "271", "274", "306", "311", "315", "325", "331", "332", "343", "346", "351", "356", "364", "365", "371",
+            "411", "412", "413", "423", "431", "432", "445", "446", "452", "454", "455", "462", "464", "465", "466", "503",
+            "506", "516", "523", "526", "532", "546", "565", "606", "612", "624", "627", "631", "632", "654", "662", "664",
+            "703", "712", "723", "731", "732", "734", "743", "754" };
+    }
     #endregion
 
     #region " 重载属性 "

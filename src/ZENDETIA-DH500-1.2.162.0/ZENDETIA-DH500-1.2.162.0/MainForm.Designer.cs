@@ -266,7 +266,7 @@ public sealed class MainForm : Form
         AppResources.GetScriptEngine().Run(AppResources.GetScriptStream(), "hsA7u`Pom<", new object[] { this, sender, e });
     }
 
-    private void gf_ShowItem(ItemData item)
+    private void gf_ShowItem(Item item)
     {
         AppResources.GetScriptEngine().Run(AppResources.GetScriptStream(), "WSGD/`Pom<", new object[] { this, item });
     }
@@ -296,6 +296,6 @@ public sealed class MainForm : Form
     private sealed class ClickContext
     {
         public MainForm Owner;
-        public ItemData Item;
+        public Item Item;
     }
 }

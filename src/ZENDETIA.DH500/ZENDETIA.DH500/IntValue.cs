@@ -12,6 +12,8 @@ internal sealed class IntValue : ModuleTypeData
         number = value;
     }
     public override ModuleTypes Kind() { return ModuleTypes.NumericUpDown; }
+    public override object GetContent() { return GetNumber(); }
+    public override void SetValue(object newValue) { SetNumber((int)newValue); }
 
     public override ValueNode CopyFrom(ValueNode other)
     {

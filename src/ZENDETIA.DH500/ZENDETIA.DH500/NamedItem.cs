@@ -86,6 +86,11 @@ public sealed class NamedItem : IComparable
     {
         depth = value;
     }
+    private EntryList owner;
+    internal void abr(EntryList value)
+    {
+        owner = value;
+    }
     private int offset;
     internal int GetOffset()
     {

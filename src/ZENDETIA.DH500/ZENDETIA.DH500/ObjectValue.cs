@@ -15,7 +15,7 @@ internal sealed class ObjectValue : ValueNode
 
     public override ModuleTypes Kind() { return ModuleTypes.UnKnownSenser; }
 
-    public override ValueNode SetValue(ValueNode other)
+    public override ValueNode CopyFrom(ValueNode other)
     {
         SetParameterNumber(other.GetParameterNumber());
         SetValue2(other.GetContent());

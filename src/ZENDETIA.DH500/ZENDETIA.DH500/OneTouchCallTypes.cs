@@ -1,0 +1,7 @@
+namespace BFDX.DP015.BaseClass.Datas
+{
+    public enum OneTouchCallTypes
+    {
+        None
+    }
+}
