@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
@@ -51,7 +52,7 @@ internal sealed class DeviceSource
         }
         finally
         {
-            string reply = answered ? Convert.ToString(task.Result) : task.IsFaulted ? task.Exception.InnerException.Message : "timeout";
+            string reply = answered ? (task.Result is ICollection ? ((ICollection)task.Result).Count + " items" : Convert.ToString(task.Result)) : task.IsFaulted ? task.Exception.InnerException.Message : "timeout";
             lock (exchanges)
             {
                 exchanges.Add(DateTime.Now.ToString("HH:mm:ss.fff") + "  " + request + " -> " + reply);
