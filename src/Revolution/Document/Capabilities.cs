@@ -158,55 +158,10 @@ public class BasicRecordFlags : CapabilityBase
 }
 
 /// <summary>
-/// 完整记录的字段标志。
+/// 完整记录的字段标志：基本记录的字段之外另有的字段。
 /// </summary>
-public class FullRecordFlags : CapabilityBase
+public class FullRecordFlags : BasicRecordFlags
 {
-	public virtual bool IncludeIdFlag()
-	{
-		return false;
-	}
-
-	public virtual bool IncludeItemId()
-	{
-		return false;
-	}
-
-	public virtual bool IncludeGroup()
-	{
-		return false;
-	}
-
-	public virtual bool IncludeQuantity()
-	{
-		return false;
-	}
-
-	public virtual bool IncludePrice()
-	{
-		return false;
-	}
-
-	public virtual bool IncludeRetailPrice()
-	{
-		return false;
-	}
-
-	public virtual bool IncludeRecordState()
-	{
-		return false;
-	}
-
-	public virtual bool IncludeRecordPart()
-	{
-		return false;
-	}
-
-	public virtual bool IncludeState()
-	{
-		return false;
-	}
-
 	public virtual bool IncludeItemNumber()
 	{
 		return false;
@@ -243,11 +198,6 @@ public class FullRecordFlags : CapabilityBase
 	}
 
 	public virtual bool IncludePrintTime()
-	{
-		return false;
-	}
-
-	public virtual bool IncludeExtra()
 	{
 		return false;
 	}
