@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -147,12 +148,18 @@ public class MainFormTests : IDisposable
     }
 
     [Fact]
-    public void Print_ShowsAPreview()
+    public void Print_PreviewsTheItemsOnTwoPages()
     {
-        Paste("Alpha");
-        Type shown = null;
-        Click("miPrintM", w => { shown = w.GetType(); w.Close(); });
-        Assert.Equal(typeof(PrintPreviewDialog), shown);
+        Paste(Enumerable.Range(0, 100).Select(i => "Item" + i).ToArray());
+        PreviewPrintController pages = new PreviewPrintController();
+        Click("miPrintM", w =>
+        {
+            PrintDocument document = ((PrintPreviewDialog)w).Document;
+            document.PrintController = pages;
+            document.Print();
+            w.Close();
+        });
+        Assert.Equal(2, pages.GetPreviewPageInfo().Length);
     }
 
     [Fact]
