@@ -470,9 +470,10 @@ internal sealed partial class XmlReportWriter
         catch (Exception ex)
         {
             ex.ToString();
+            return false;
         }
 
-        return false;
+        return true;
     }
 
     private static bool WriteFooter(XmlWriter writer, Footer footer)
@@ -486,9 +487,10 @@ internal sealed partial class XmlReportWriter
         catch (Exception ex)
         {
             ex.ToString();
+            return false;
         }
 
-        return false;
+        return true;
     }
 
     private static bool WriteTextItem(XmlWriter writer, TextItem item)
@@ -501,9 +503,10 @@ internal sealed partial class XmlReportWriter
         catch (Exception ex)
         {
             ex.ToString();
+            return false;
         }
 
-        return false;
+        return true;
     }
 
     private static void WriteElement(XmlWriter writer, string name, string value)
