@@ -224,7 +224,10 @@ public class ValueNodeTests
     {
         ObjectValue other = new ObjectValue();
         other.SetValue("text");
-        Assert.Throws<ArgumentOutOfRangeException>(() => new IntValue().CopyFrom(other));
+        other.SetParameterNumber(7);
+        IntValue target = new IntValue();
+        Assert.Throws<ArgumentOutOfRangeException>(() => target.CopyFrom(other));
+        Assert.Equal(0, target.GetParameterNumber());
     }
 }
 

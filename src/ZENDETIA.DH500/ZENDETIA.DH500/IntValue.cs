@@ -17,12 +17,12 @@ internal sealed class IntValue : ModuleTypeData
 
     public override ValueNode CopyFrom(ValueNode other)
     {
-        SetParameterNumber(other.GetParameterNumber());
         ModuleTypes kind = other.Kind();
         if (kind != ModuleTypes.NumericUpDown)
         {
             throw new ArgumentOutOfRangeException();
         }
+        SetParameterNumber(other.GetParameterNumber());
         this.SetNumber(((IntValue)other).GetNumber());
         return this;
     }
