@@ -186,6 +186,9 @@ public class MainFormTests : IDisposable
         Assert.True(Items().All(i => i.Active));
         Click("miDeleteM");
         Assert.Empty(Items());
+        Clipboard.SetText("Delta\rEpsilon");
+        Click("miPasteM");
+        Assert.Equal("0:Delta,1:Epsilon", Names(Items()));
     }
 
     [Fact]
@@ -265,6 +268,9 @@ public class MainFormTests : IDisposable
         }
         Assert.True(Get<MenuStrip>("mainMenu").Enabled);
         Assert.Equal("7:Alpha*,9:Beta", Names(Items()));
+        // The window closed before the device answered: the answer is dropped.
+        form.Close();
+        typeof(MainForm).GetMethod("OnReadEvent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new DeviceSource(new ConnectionOptions()) });
     }
 
     [Fact]

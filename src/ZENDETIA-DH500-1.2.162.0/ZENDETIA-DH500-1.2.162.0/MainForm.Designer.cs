@@ -346,7 +346,7 @@ public sealed class MainForm : Form
         {
             id = Math.Max(id, item.Id + 1);
         }
-        foreach (string line in Clipboard.GetText().Split(new string[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries))
+        foreach (string line in Clipboard.GetText().Split(new string[] { "\r\n", "\n", "\r" }, StringSplitOptions.RemoveEmptyEntries))
         {
             m_Items.Add(new Item(id++, line, false));
         }
@@ -529,6 +529,11 @@ public sealed class MainForm : Form
         catch (Exception ex)
         {
             error = ex.Message;
+        }
+        // 读取期间窗口已关闭：无处交付
+        if (IsDisposed)
+        {
+            return;
         }
         Invoke((MethodInvoker)delegate
         {
