@@ -10,7 +10,7 @@ internal sealed partial class XmlReportWriter
         try
         {
             WriteElement(writer, StringResources.GetString(100424185), channel.Number().ToString());
-            WriteElement(writer, StringResources.GetString(100424174), channel.Label().ToString());
+            WriteElement(writer, StringResources.GetString(100424174), channel.Label());
             WriteElement(writer, StringResources.GetString(100402777), channel.IsLocked().ToString());
 
             writer.WriteStartElement(StringResources.GetString(100402720));
