@@ -79,6 +79,7 @@ public class ChannelInfo2Tests
         Assert.True(alpha.CompareTo(bravo) < 0);
         Assert.Equal(0, alpha.CompareTo(other));
         Assert.Equal(1, alpha.CompareTo("Alpha"));
+        Assert.True(new ChannelInfo2().CompareTo(alpha) < 0);
     }
 
     [Fact]

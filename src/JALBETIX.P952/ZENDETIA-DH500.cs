@@ -511,7 +511,7 @@ public sealed class ChannelInfo2 : ICloneable, IComparable
 		ChannelInfo2 b = obj as ChannelInfo2;
 		if ( b != null )
 		{
-			return this.Label().CompareTo( b.Label() );
+			return string.Compare( this.Label(), b.Label() );
 		}
 		else
 		{
