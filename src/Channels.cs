@@ -115,7 +115,7 @@ public sealed class ChannelBinding : CollectionBase
     /// <summary>
     /// 增加成员。
     /// </summary>
-    public void ajy(ChannelMember member)
+    public void Add(ChannelMember member)
     {
         this.InnerList.Add(member);
     }
@@ -137,7 +137,7 @@ public sealed class ChannelGroup : CollectionBase
     /// <summary>
     /// 获取每组最大成员数。
     /// </summary>
-    public int bfe()
+    public int GetMembersPerGroup()
     {
         return this.membersPerGroup;
     }
@@ -145,7 +145,7 @@ public sealed class ChannelGroup : CollectionBase
     /// <summary>
     /// 移除组。
     /// </summary>
-    public void dwu(ChannelInfo2 group)
+    public void Remove(ChannelInfo2 group)
     {
         this.InnerList.Remove(group);
     }

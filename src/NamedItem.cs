@@ -87,7 +87,7 @@ public sealed class NamedItem : IComparable
         depth = value;
     }
     private EntryList owner;
-    internal void abr(EntryList value)
+    internal void SetOwner(EntryList value)
     {
         owner = value;
     }

@@ -8,7 +8,7 @@ using System.Xml;
 internal sealed partial class XmlReportWriter
 {
     // 签名头："DH500S"
-    private static readonly byte[] czt = { 0x44, 0x48, 0x35, 0x30, 0x30, 0x53 };
+    private static readonly byte[] SignatureHeader = { 0x44, 0x48, 0x35, 0x30, 0x30, 0x53 };
 
     /// <summary>
     /// 设备块：所连接设备的键和序列号（XML）。

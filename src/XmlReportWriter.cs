@@ -531,7 +531,7 @@ internal sealed partial class XmlReportWriter
                 List<byte> payload = new List<byte>();
 
                 source.GetDevice();
-                result.AddRange(czt);
+                result.AddRange(SignatureHeader);
                 data = ByteEncoder.Encode(source.GetDevice().GetSerialNumber());
                 data = ArrayJoiner.Join(ConfigSection.DeviceInfo, 0, data);
                 data = ArrayJoiner.Join(RuntimeInfo.GetIdentity(), data);

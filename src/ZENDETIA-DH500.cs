@@ -127,7 +127,7 @@ public sealed class EntryList : CollectionBase
 
 				channel.ID = index;
 				channel.Name = text;
-				channel.abr( this );
+				channel.SetOwner( this );
 				this.InnerList.Add( channel );
 				return true;
 			}
@@ -458,7 +458,7 @@ public sealed class ChannelInfo2 : ICloneable, IComparable
 	{
 		if ( this.Parent() != null )
 		{
-			return this.Entries().Count < this.Parent().bfe();
+			return this.Entries().Count < this.Parent().GetMembersPerGroup();
 		}
 		return false;
 	}
@@ -470,7 +470,7 @@ public sealed class ChannelInfo2 : ICloneable, IComparable
 	{
 		if ( this.Parent() != null )
 		{
-			this.Parent().dwu( this );
+			this.Parent().Remove( this );
 			this.Parent( (ChannelGroup)null );
 		}
 	}
@@ -490,7 +490,7 @@ public sealed class ChannelInfo2 : ICloneable, IComparable
 		group.Entries( new ChannelBinding( group ) );
 		foreach ( ChannelMember ch in this.Entries() )
 		{
-			group.Entries().ajy( ch.Clone() );
+			group.Entries().Add( ch.Clone() );
 		}
 		return group;
 	}

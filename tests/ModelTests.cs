@@ -62,7 +62,7 @@ public class ChannelInfo2Tests
         ChannelInfo2 info = new ChannelInfo2();
         info.Label("Bravo");
         ChannelMember member = new ChannelMember();
-        info.Entries().ajy(member);
+        info.Entries().Add(member);
         ChannelInfo2 copy = (ChannelInfo2)info.Clone();
         Assert.Equal("Bravo", copy.Label());
         ChannelMember copied = Assert.Single(copy.Entries().Cast<ChannelMember>());
@@ -91,7 +91,7 @@ public class ChannelInfo2Tests
         ((IList)group).Add(info);
         info.Parent(group);
         Assert.True(info.IsFull());
-        info.Entries().ajy(new ChannelMember());
+        info.Entries().Add(new ChannelMember());
         Assert.False(info.IsFull());
     }
 
