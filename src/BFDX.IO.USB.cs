@@ -44,7 +44,7 @@ namespace BFDX.IO.USB
         /// <summary>
         /// 机型的唯一键：系列加型号。
         /// </summary>
-        public string ValidateName()
+        public string GetKey()
         {
             return this.family + this.model;
         }
@@ -59,7 +59,7 @@ namespace BFDX.IO.USB
         /// </summary>
         public string GetKeyText()
         {
-            return this.ValidateName() + " " + this.category;
+            return this.GetKey() + " " + this.category;
         }
     }
 
@@ -70,7 +70,7 @@ namespace BFDX.IO.USB
     {
         public int Compare(DeviceProfile x, DeviceProfile y)
         {
-            return string.CompareOrdinal(x.ValidateName(), y.ValidateName());
+            return string.CompareOrdinal(x.GetKey(), y.GetKey());
         }
     }
 

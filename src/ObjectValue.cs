@@ -1,30 +1,30 @@
 internal sealed class ObjectValue : ValueNode
 {
     private object data;
-    public object GetValue()
+    public object GetData()
     {
         return data;
     }
-    public void SetValue2(object newValue)
+    public void SetData(object newValue)
     {
         data = newValue;
     }
 
-    public override object GetContent() { return GetValue(); }
-    public override void SetValue(object newValue) { SetValue2(newValue); }
+    public override object GetContent() { return GetData(); }
+    public override void SetValue(object newValue) { SetData(newValue); }
 
     public override ModuleTypes Kind() { return ModuleTypes.UnKnownSenser; }
 
     public override ValueNode CopyFrom(ValueNode other)
     {
         SetParameterNumber(other.GetParameterNumber());
-        SetValue2(other.GetContent());
+        SetData(other.GetContent());
         return this;
     }
     public override ValueNode Clone()
     {
         var copy = new ObjectValue();
-        copy.SetValue2(this.GetValue());
+        copy.SetData(this.GetData());
         copy.SetParameterNumber(GetParameterNumber());
         return copy;
     }

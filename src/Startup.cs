@@ -11,9 +11,9 @@ internal static class Startup
     [STAThread]
     internal static void RunSingleInstance()
     {
-        bool flag;
-        Mutex mutex = new Mutex(true, Assembly.GetEntryAssembly().GetName().Name, out flag);
-        if (flag)
+        bool createdNew;
+        Mutex mutex = new Mutex(true, Assembly.GetEntryAssembly().GetName().Name, out createdNew);
+        if (createdNew)
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);

@@ -179,60 +179,60 @@ public static class UsbDeviceCatalog
     {
         foreach (DeviceProfile dInfo in GetSortedDevices())
         {
-            if (dInfo.ValidateName() == deviceName)
+            if (dInfo.GetKey() == deviceName)
                 return dInfo;
         }
         return null;
     }
     static internal bool AreSameDeviceGroup(string dev1, string dev2)
     {
-        if (dev1.Equals(GetDeviceProfile11().ValidateName()) || dev1.Equals(GetDeviceProfile12().ValidateName()))
+        if (dev1.Equals(GetDeviceProfile11().GetKey()) || dev1.Equals(GetDeviceProfile12().GetKey()))
         {
-            return dev2.Equals(GetDeviceProfile11().ValidateName()) || dev2.Equals(GetDeviceProfile12().ValidateName());
+            return dev2.Equals(GetDeviceProfile11().GetKey()) || dev2.Equals(GetDeviceProfile12().GetKey());
         }
-        if (dev1.Equals(GetDeviceProfile24().ValidateName()) || dev1.Equals(GetDeviceProfile25().ValidateName()))
+        if (dev1.Equals(GetDeviceProfile24().GetKey()) || dev1.Equals(GetDeviceProfile25().GetKey()))
         {
-            return dev2.Equals(GetDeviceProfile24().ValidateName()) || dev2.Equals(GetDeviceProfile25().ValidateName());
+            return dev2.Equals(GetDeviceProfile24().GetKey()) || dev2.Equals(GetDeviceProfile25().GetKey());
         }
-        if (dev1.Equals(GetDeviceProfile15().ValidateName()) || dev1.Equals(GetDeviceProfile16().ValidateName()))
+        if (dev1.Equals(GetDeviceProfile15().GetKey()) || dev1.Equals(GetDeviceProfile16().GetKey()))
         {
-            return dev2.Equals(GetDeviceProfile15().ValidateName()) || dev2.Equals(GetDeviceProfile16().ValidateName());
+            return dev2.Equals(GetDeviceProfile15().GetKey()) || dev2.Equals(GetDeviceProfile16().GetKey());
         }
-        if (dev1.Equals(GetDeviceProfile26().ValidateName()) || dev1.Equals(GetDeviceProfile27().ValidateName()))
+        if (dev1.Equals(GetDeviceProfile26().GetKey()) || dev1.Equals(GetDeviceProfile27().GetKey()))
         {
-            return dev2.Equals(GetDeviceProfile26().ValidateName()) || dev2.Equals(GetDeviceProfile27().ValidateName());
+            return dev2.Equals(GetDeviceProfile26().GetKey()) || dev2.Equals(GetDeviceProfile27().GetKey());
         }
-        if (dev1.Equals(GetDeviceProfile28().ValidateName()) || dev1.Equals(GetDeviceProfile29().ValidateName()))
+        if (dev1.Equals(GetDeviceProfile28().GetKey()) || dev1.Equals(GetDeviceProfile29().GetKey()))
         {
-            return dev2.Equals(GetDeviceProfile28().ValidateName()) || dev2.Equals(GetDeviceProfile29().ValidateName());
+            return dev2.Equals(GetDeviceProfile28().GetKey()) || dev2.Equals(GetDeviceProfile29().GetKey());
         }
-        if (dev1.Equals(GetDeviceProfile30().ValidateName()) || dev1.Equals(GetDeviceProfile31().ValidateName()))
+        if (dev1.Equals(GetDeviceProfile30().GetKey()) || dev1.Equals(GetDeviceProfile31().GetKey()))
         {
-            return dev2.Equals(GetDeviceProfile30().ValidateName()) || dev2.Equals(GetDeviceProfile31().ValidateName());
+            return dev2.Equals(GetDeviceProfile30().GetKey()) || dev2.Equals(GetDeviceProfile31().GetKey());
         }
-        if (dev1.Equals(GetDeviceProfile8().ValidateName()) || dev1.Equals(GetDeviceProfile9().ValidateName()))
+        if (dev1.Equals(GetDeviceProfile8().GetKey()) || dev1.Equals(GetDeviceProfile9().GetKey()))
         {
-            return dev2.Equals(GetDeviceProfile8().ValidateName()) || dev2.Equals(GetDeviceProfile9().ValidateName());
+            return dev2.Equals(GetDeviceProfile8().GetKey()) || dev2.Equals(GetDeviceProfile9().GetKey());
         }
-        if (dev1.Equals(GetDeviceProfile13().ValidateName()) || dev1.Equals(GetDeviceProfile14().ValidateName()))
+        if (dev1.Equals(GetDeviceProfile13().GetKey()) || dev1.Equals(GetDeviceProfile14().GetKey()))
         {
-            return dev2.Equals(GetDeviceProfile13().ValidateName()) || dev2.Equals(GetDeviceProfile14().ValidateName());
+            return dev2.Equals(GetDeviceProfile13().GetKey()) || dev2.Equals(GetDeviceProfile14().GetKey());
         }
-        if (dev1.Equals(GetDeviceProfile5().ValidateName()) || dev1.Equals(GetDeviceProfile6().ValidateName()))
+        if (dev1.Equals(GetDeviceProfile5().GetKey()) || dev1.Equals(GetDeviceProfile6().GetKey()))
         {
-            return dev2.Equals(GetDeviceProfile5().ValidateName()) || dev2.Equals(GetDeviceProfile6().ValidateName());
+            return dev2.Equals(GetDeviceProfile5().GetKey()) || dev2.Equals(GetDeviceProfile6().GetKey());
         }
-        if (dev1.Equals(GetDeviceProfile20().ValidateName()) || dev1.Equals(GetDeviceProfile21().ValidateName()))
+        if (dev1.Equals(GetDeviceProfile20().GetKey()) || dev1.Equals(GetDeviceProfile21().GetKey()))
         {
-            return dev2.Equals(GetDeviceProfile20().ValidateName()) || dev2.Equals(GetDeviceProfile21().ValidateName());
+            return dev2.Equals(GetDeviceProfile20().GetKey()) || dev2.Equals(GetDeviceProfile21().GetKey());
         }
-        if (dev1.Equals(GetDeviceProfile22().ValidateName()) || dev1.Equals(GetDeviceProfile23().ValidateName()))
+        if (dev1.Equals(GetDeviceProfile22().GetKey()) || dev1.Equals(GetDeviceProfile23().GetKey()))
         {
-            return dev2.Equals(GetDeviceProfile22().ValidateName()) || dev2.Equals(GetDeviceProfile23().ValidateName());
+            return dev2.Equals(GetDeviceProfile22().GetKey()) || dev2.Equals(GetDeviceProfile23().GetKey());
         }
-        if (dev1.Equals(GetDeviceProfile18().ValidateName()) || dev1.Equals(GetDeviceProfile19().ValidateName()))
+        if (dev1.Equals(GetDeviceProfile18().GetKey()) || dev1.Equals(GetDeviceProfile19().GetKey()))
         {
-            return dev2.Equals(GetDeviceProfile18().ValidateName()) || dev2.Equals(GetDeviceProfile19().ValidateName());
+            return dev2.Equals(GetDeviceProfile18().GetKey()) || dev2.Equals(GetDeviceProfile19().GetKey());
         }
         return dev1.Equals(dev2);
     }
@@ -240,7 +240,7 @@ public static class UsbDeviceCatalog
     {
         foreach (DeviceProfile dInfo in GetSortedDevices())
         {
-            if (dInfo.ValidateName() == deviceName)
+            if (dInfo.GetKey() == deviceName)
                 return true;
         }
         return false;

@@ -20,7 +20,7 @@ internal sealed partial class XmlReportWriter
             using (XmlWriter writer = XmlWriter.Create(stream))
             {
                 writer.WriteStartElement("Device");
-                WriteElement(writer, "Key", source.GetDevice().GetProfile().ValidateName());
+                WriteElement(writer, "Key", source.GetDevice().GetProfile().GetKey());
                 WriteElement(writer, "SerialNumber", source.GetDevice().GetSerialNumber());
                 writer.WriteEndElement();
             }

@@ -69,7 +69,7 @@ public sealed class EntryList : CollectionBase
 	/// <summary>
 	/// 获取默认内部频道的索引值。
 	/// </summary>
-	internal int GetIdBase()
+	internal int GetDefaultIndex()
 	{
 		return this.defaultIndex;
 	}
@@ -454,7 +454,7 @@ public sealed class ChannelInfo2 : ICloneable, IComparable
 	/// 测试是否可增加成员。
 	/// </summary>
 	/// <returns>是否可以增加。</returns>
-	public bool IsFull()
+	public bool CanAddMember()
 	{
 		if ( this.Parent() != null )
 		{
@@ -952,7 +952,7 @@ internal abstract class ComponentContext
     /// 比较仪器连接的设备参数是否同当前方案相符；
     /// </summary>
     /// <returns>是否相符</returns>
-    public abstract bool CanAccept( ComponentContext prot );
+    public abstract bool CanAccept( ComponentContext other );
 
     /// <summary>
     /// 初始化处理。
@@ -1149,42 +1149,42 @@ internal abstract class ComponentContext
 
 	#endregion
 	
-	#region " Profile 属性 "
+	#region " ChannelGroups 属性 "
 
 	/// <summary>
 	/// 获取方案的频道组集。
 	/// </summary>
-	public virtual ChannelGroup Profile()
+	public virtual ChannelGroup ChannelGroups()
 	{
-		return this.profile;
+		return this.channelGroups;
 	}
 
 	/// <summary>
 	/// 设置方案的频道组集。
 	/// </summary>
-	public virtual void Profile( ChannelGroup value )
+	public virtual void ChannelGroups( ChannelGroup value )
 	{
-		this.profile = value;
+		this.channelGroups = value;
 	}
 
 	#endregion
 
-	#region " Keyboard 属性 "
+	#region " Connection 属性 "
 	
 	/// <summary>
 	/// 获取连接选项。
 	/// </summary>
-	public virtual ConnectionOptions Keyboard()
+	public virtual ConnectionOptions Connection()
 	{
-		return this.keyboard;
+		return this.connection;
 	}
 
 	/// <summary>
 	/// 设置连接选项。
 	/// </summary>
-	public virtual void Keyboard( ConnectionOptions value )
+	public virtual void Connection( ConnectionOptions value )
 	{
-		this.keyboard = value;
+		this.connection = value;
 	}
 
 	#endregion
@@ -1267,10 +1267,10 @@ internal abstract class ComponentContext
 	private EntryList channelList;
 
 	// 方案的频道组集
-	private ChannelGroup profile;
+	private ChannelGroup channelGroups;
 
 	// 连接选项
-	private ConnectionOptions keyboard;
+	private ConnectionOptions connection;
 
     // 存储库集
     private BankSet bank;

@@ -83,16 +83,16 @@ public class ChannelInfo2Tests
     }
 
     [Fact]
-    public void IsFull_TrueWhileTheGroupLeavesRoom()
+    public void CanAddMember_WhileTheGroupLeavesRoom()
     {
         ChannelInfo2 info = new ChannelInfo2();
-        Assert.False(info.IsFull());
+        Assert.False(info.CanAddMember());
         ChannelGroup group = new ChannelGroup(1);
         ((IList)group).Add(info);
         info.Parent(group);
-        Assert.True(info.IsFull());
+        Assert.True(info.CanAddMember());
         info.Entries().Add(new ChannelMember());
-        Assert.False(info.IsFull());
+        Assert.False(info.CanAddMember());
     }
 
     [Fact]
@@ -121,7 +121,7 @@ public class UsbDeviceCatalogTests
 
     private static string[] Keys(DeviceProfile[] devices)
     {
-        return devices.Select(d => d.ValidateName()).ToArray();
+        return devices.Select(d => d.GetKey()).ToArray();
     }
 
     [Fact]
