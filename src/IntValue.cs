@@ -17,8 +17,7 @@ internal sealed class IntValue : ModuleTypeData
 
     public override ValueNode CopyFrom(ValueNode other)
     {
-        ModuleTypes kind = other.Kind();
-        if (kind != ModuleTypes.NumericUpDown)
+        if (other.Kind() != ModuleTypes.NumericUpDown)
         {
             throw new ArgumentOutOfRangeException();
         }

@@ -227,7 +227,7 @@ public sealed class MainForm : Form
             {
                 List<Item> items = new List<Item>();
                 using (FileStream stream = File.OpenRead(dialog.FileName))
-        using (StreamReader reader = new StreamReader(new XorStream(stream, FileKey), Encoding.UTF8))
+                using (StreamReader reader = new StreamReader(new XorStream(stream, FileKey), Encoding.UTF8))
                 {
                     string line;
                     while ((line = reader.ReadLine()) != null)
@@ -257,7 +257,7 @@ public sealed class MainForm : Form
         try
         {
             using (FileStream stream = File.Create(m_FileName))
-    using (StreamWriter writer = new StreamWriter(new XorStream(stream, FileKey), Encoding.UTF8))
+            using (StreamWriter writer = new StreamWriter(new XorStream(stream, FileKey), Encoding.UTF8))
             {
                 foreach (Item item in m_Items)
                 {

@@ -102,12 +102,10 @@ public sealed class NamedItem : IComparable
     }
     public int CompareTo(object obj)
     {
-        NamedItem script;
-        NamedItem other;
-        if ((other = (obj as NamedItem)) != null)
+        NamedItem other = obj as NamedItem;
+        if (other != null)
         {
-            script = other;
-            return this.Name.CompareTo(script.Name);
+            return this.Name.CompareTo(other.Name);
         }
         return 1;
     }

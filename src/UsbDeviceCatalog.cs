@@ -102,7 +102,7 @@ public static class UsbDeviceCatalog
     }
     public static DeviceProfile[] GetSortedDevices()
     {
-        System.Array.Sort(m_DH500Devices, new DeviceComparer());
+        Array.Sort(m_DH500Devices, new DeviceComparer());
         return m_DH500Devices;
     }
     public static DeviceProfile[] GetSortedMatchingDevices()

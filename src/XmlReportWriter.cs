@@ -21,9 +21,8 @@ internal sealed partial class XmlReportWriter
 
             writer.WriteEndElement();
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            ex.ToString();
             return false;
         }
 
@@ -99,9 +98,8 @@ internal sealed partial class XmlReportWriter
                 WriteElement(writer, StringResources.GetString(100407482), member.GetDiscount().ToString());
             }
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            ex.ToString();
             return false;
         }
 
@@ -113,7 +111,7 @@ internal sealed partial class XmlReportWriter
         try
         {
             WriteElement(writer, StringResources.GetString(100424185), member.GetNumber().ToString());
-            WriteElement(writer, StringResources.GetString(100424174), member.GetLabel().ToString());
+            WriteElement(writer, StringResources.GetString(100424174), member.GetLabel());
             WriteElement(writer, StringResources.GetString(100404356), member.GetKind().ToString());
 
             WriteMemberHeader(writer, member, flags);
@@ -175,9 +173,8 @@ internal sealed partial class XmlReportWriter
                 WriteElement(writer, StringResources.GetString(100407768), member.GetRecordState().ToString());
             }
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            ex.ToString();
             return false;
         }
 
@@ -189,7 +186,7 @@ internal sealed partial class XmlReportWriter
         try
         {
             WriteElement(writer, StringResources.GetString(100424185), member.GetNumber().ToString());
-            WriteElement(writer, StringResources.GetString(100424174), member.GetLabel().ToString());
+            WriteElement(writer, StringResources.GetString(100424174), member.GetLabel());
             WriteElement(writer, StringResources.GetString(100404356), member.GetKind().ToString());
 
             WriteMemberHeader(writer, member, flags);
@@ -255,9 +252,8 @@ internal sealed partial class XmlReportWriter
                 WriteElement(writer, StringResources.GetString(100407970), member.GetRetailPrice().ToString());
             }
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            ex.ToString();
             return false;
         }
 
@@ -269,7 +265,7 @@ internal sealed partial class XmlReportWriter
         try
         {
             WriteElement(writer, StringResources.GetString(100424185), member.GetNumber().ToString());
-            WriteElement(writer, StringResources.GetString(100424174), member.GetLabel().ToString());
+            WriteElement(writer, StringResources.GetString(100424174), member.GetLabel());
             WriteElement(writer, StringResources.GetString(100404356), member.GetKind().ToString());
 
             WriteMemberHeader(writer, member, flags);
@@ -367,9 +363,8 @@ internal sealed partial class XmlReportWriter
                 WriteElement(writer, StringResources.GetString(100407768), member.GetRecordState().ToString());
             }
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            ex.ToString();
             return false;
         }
 
@@ -391,9 +386,8 @@ internal sealed partial class XmlReportWriter
                 WriteElement(writer, StringResources.GetString(100408040), options.GetEnabled().ToString());
             }
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            ex.ToString();
             return false;
         }
 
@@ -429,7 +423,7 @@ internal sealed partial class XmlReportWriter
             }
             if (flags.IncludeSourceName())
             {
-                WriteElement(writer, StringResources.GetString(100407863), block.GetSourceName().ToString());
+                WriteElement(writer, StringResources.GetString(100407863), block.GetSourceName());
             }
             if (flags.IncludeTime())
             {
@@ -437,7 +431,7 @@ internal sealed partial class XmlReportWriter
             }
             if (flags.IncludeMemo())
             {
-                WriteElement(writer, StringResources.GetString(100407917), block.GetMemo().ToString());
+                WriteElement(writer, StringResources.GetString(100407917), block.GetMemo());
             }
 
             writer.WriteStartElement(StringResources.GetString(100402720));
@@ -451,9 +445,8 @@ internal sealed partial class XmlReportWriter
 
             writer.WriteEndElement();
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            ex.ToString();
             return false;
         }
 
@@ -467,9 +460,8 @@ internal sealed partial class XmlReportWriter
             WriteElement(writer, StringResources.GetString(100401297), pair.GetFirst().ToString());
             WriteElement(writer, StringResources.GetString(100401314), pair.GetSecond().ToString());
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            ex.ToString();
             return false;
         }
 
@@ -484,9 +476,8 @@ internal sealed partial class XmlReportWriter
             WriteElement(writer, StringResources.GetString(100401538), footer.GetMode().ToString());
             WriteElement(writer, StringResources.GetString(100401275), footer.GetScale().ToString());
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            ex.ToString();
             return false;
         }
 
@@ -500,9 +491,8 @@ internal sealed partial class XmlReportWriter
             WriteElement(writer, StringResources.GetString(100424185), item.ID.ToString());
             WriteElement(writer, StringResources.GetString(100424385), item.Text);
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            ex.ToString();
             return false;
         }
 
@@ -524,13 +514,11 @@ internal sealed partial class XmlReportWriter
         {
             try
             {
-                string temp_str = source.GetDevice().GetProfile().GetKeyText();
-                ByteTransformer.SetKey(temp_str);
+                ByteTransformer.SetKey(source.GetDevice().GetProfile().GetKeyText());
 
                 List<byte> result = new List<byte>();
                 List<byte> payload = new List<byte>();
 
-                source.GetDevice();
                 result.AddRange(SignatureHeader);
                 data = ByteEncoder.Encode(source.GetDevice().GetSerialNumber());
                 data = ArrayJoiner.Join(ConfigSection.DeviceInfo, 0, data);

@@ -64,8 +64,7 @@ internal sealed class XorStream : Stream
     private byte Transform(byte value, long position)
     {
         byte mask = (byte)(this.key | position);
-        byte data = value;
-        return (byte)(data ^ mask);
+        return (byte)(value ^ mask);
     }
     public override void Write(byte[] buffer, int offset, int count)
     {
@@ -75,7 +74,7 @@ internal sealed class XorStream : Stream
         long position = this.Position;
         for (i = 0; i < count; i++)
         {
-            encoded[i] = this.Transform(encoded[i], (position + ((long)i)));
+            encoded[i] = this.Transform(encoded[i], position + i);
         }
         this.GetBaseStream().Write(encoded, 0, count);
     }
@@ -87,7 +86,7 @@ internal sealed class XorStream : Stream
         int i;
         for (i = 0; i < read; i++)
         {
-            buffer[i + offset] = this.Transform(encoded[i], (position + ((long)i)));
+            buffer[i + offset] = this.Transform(encoded[i], position + i);
         }
         return read;
     }

@@ -471,7 +471,7 @@ public sealed class ChannelInfo2 : ICloneable, IComparable
 		if ( this.Parent() != null )
 		{
 			this.Parent().Remove( this );
-			this.Parent( (ChannelGroup)null );
+			this.Parent( null );
 		}
 	}
 
